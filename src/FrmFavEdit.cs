@@ -37,7 +37,12 @@ namespace VisualIE
             }
             if (i == 0)
             {
+                // A Form can be a child control only when it is not top-level.
+                GlobalVariable.objfrmTree.TopLevel = false;
+                GlobalVariable.objfrmTree.FormBorderStyle = FormBorderStyle.None;
+                GlobalVariable.objfrmTree.Dock = DockStyle.Fill;
                 GlobalVariable.objfrmTree.Parent = panel1;
+                GlobalVariable.objfrmTree.Show();
             }
 		}
 
@@ -70,10 +75,17 @@ namespace VisualIE
 				MessageBox.Show("请先选择要移动的文件或文件夹！ ", "移动", MessageBoxButtons.OK, MessageBoxIcon.Information);	
 				return;
 			}
-			FrmFavMove objFrmFavMove = new FrmFavMove(GlobalVariable.objfrmTree.selectedNode);
+			// FrmFavMove lists the folders of the saved file, so the tree is saved first.
+			GlobalVariable.objfrmTree.saveNodesFile();
+			TreeNode moveNode = GlobalVariable.objfrmTree.selectedNode;
+			FrmFavMove objFrmFavMove = new FrmFavMove(moveNode);
+			GlobalVariable.btnOkCancel = 0;
 			// Modal, so this dialog waits until the move dialog closes.
 			objFrmFavMove.ShowDialog();
-			
+			if (GlobalVariable.btnOkCancel == 1)
+			{
+				GlobalVariable.objfrmTree.treeCopyOrMoveNode(moveNode, new GlobalVariable().CallFindNode(moveNode.TreeView, GlobalVariable.moveToNode));
+			}
 		}
 		
 		void FrmFavEdit_FormClosing(object sender, FormClosingEventArgs e)

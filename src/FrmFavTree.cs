@@ -21,7 +21,7 @@ namespace VisualIE
         public FrmFavTree()
         {
             InitializeComponent();
-            getFavNode();//读取数据，用节点数组绑定收藏夹的树
+            getFavNode(treeView1, true);//读取数据，用节点数组绑定收藏夹的树
         }
 
         private void treeView1_ItemDrag(object sender, ItemDragEventArgs e)//拖动后执行，拖拽
@@ -132,14 +132,13 @@ namespace VisualIE
         private void 属性RToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (selectedNode == null) { return; }
-            List<string> tmp = StringOper.StrToList(selectedNode.ToolTipText, 6, ',');
-            string attInfo = tmp[4] + "\r\nURL：" + StringOper.GetLeftStr(tmp[5], "-");
+            string attInfo = selectedNode.Text + "\r\nURL：" + StringOper.GetLeftStr(Convert.ToString(selectedNode.Tag), "-");
             // A folder shows only "文件夹" in place of name and URL.
             if (selectedNode.ImageIndex == 0)
             {
                 attInfo = "文件夹";
             }
-            MessageBox.Show(attInfo, tmp[4] + " 属性");
+            MessageBox.Show(attInfo, selectedNode.Text + " 属性");
         }
 
         private void 删除DToolStripMenuItem_Click(object sender, EventArgs e)
@@ -250,7 +249,7 @@ namespace VisualIE
                 moveNode.Remove();
             }
             treeView1.SelectedNode = movingNode;//强制选中粘贴后的节点，为了后面粘贴用
-            targetNode.Expand();
+            if (canPaste == 1) { targetNode.Expand(); }
             return setNullNode(1);
         }
         /// <summary>
@@ -272,6 +271,13 @@ namespace VisualIE
         /// <param name="nodeTag">节点索引，可保存节点对应的链接URL</param>
         /// <param name="isEdit">是否添加节点后，立刻让节点处于编辑状态</param>
         public void AddTreeNode(TreeNode fatherNode, int imgIndex = 0, string nodeName = "新建文件夹", string nodeTag = "", bool isEdit = false)
+        {
+            AddTreeNode(treeView1, fatherNode, imgIndex, nodeName, nodeTag, isEdit);
+        }
+        /// <summary>
+        /// 在指定的树上添加节点，FrmFavorites 的树也用它（GlobalVariable.NewTreeNode）
+        /// </summary>
+        public static void AddTreeNode(TreeView treeView1, TreeNode fatherNode, int imgIndex, string nodeName, string nodeTag, bool isEdit)
         {
             TreeNode mynode = new TreeNode();
             // With no parent the node goes to the root. When a link is selected, the new node
@@ -335,11 +341,10 @@ namespace VisualIE
         }
 
         /// <summary>
-        /// 从程序配置文件读取所有节点，到初始化treeview1 的私有函数
+        /// 从程序配置文件读取所有节点到指定的树，showSmall为false时只读取文件夹
         /// </summary>
-        private void getFavNode()
+        public static void getFavNode(TreeView treeView1, bool showSmall)
         {
-            bool showSmall = true;
             string priNodesRarPath = GlobalVariable.ksAppDataPath_QNo + "605030.rar";
             // Clears the sample nodes the designer adds, so only file data stays.
             treeView1.Nodes.Clear();//移除所有节点
@@ -351,7 +356,7 @@ namespace VisualIE
                 int imgIndex = StringOper.ObjectToInt(tmp[3]);//节点图片索引
                 // An image index that reads as -1 is treated as a folder.
                 if (imgIndex == -1) { imgIndex = 0; }
-                // showSmall is fixed to true here, so every record is loaded.
+                // With showSmall false the links are skipped and only folders are loaded.
                 if (imgIndex != 1 || showSmall)
                 {
                     TreeNode myNode = new TreeNode();
@@ -359,13 +364,14 @@ namespace VisualIE
                     // Field 0 is the level, so a level-0 record goes straight to the root.
                     if (tmp[0] == "0" || tmp[0] == "" || tmp[0] == "-")//父级节点=0 或空
                     {
-                        myNode = treeView1.Nodes.Add(tmp[4]);
+                        myNode = treeView1.Nodes.Add(tmp[2], tmp[4]);
                     }
                     else
                     {
                         // Children are appended with Add rather than addNewNode, so the saved
-                        // sibling order is kept instead of moving folders to the front.
-                        myNode = GetPathNodeByIndex(tmp[1], StringOper.ObjectToInt(tmp[0]), treeView1.Nodes).Add(tmp[4]);
+                        // sibling order is kept instead of moving folders to the front. Each node
+                        // is keyed by its saved index, which still finds it when links are skipped.
+                        myNode = GetPathNodeByIndex(tmp[1], StringOper.ObjectToInt(tmp[0]), treeView1.Nodes).Add(tmp[2], tmp[4]);
 
                     }
                     if (myNode != null & myNode.Text != "")
@@ -407,7 +413,7 @@ namespace VisualIE
         /// <param name="imgIndex">节点的图片索引</param>
         /// <param name="nodeName">节点名称</param>
         /// <returns> 返回新建的当前的有效节点</returns>
-        private TreeNode addNewNode(TreeNodeCollection nodes, int imgIndex, string nodeName)
+        private static TreeNode addNewNode(TreeNodeCollection nodes, int imgIndex, string nodeName)
         {
             TreeNode myNode = new TreeNode();
             if (imgIndex == 0)
@@ -427,7 +433,7 @@ namespace VisualIE
         /// </summary>
         /// <param name="fathIndex">目的节点的fa索引</param>
         /// <returns>返回指定的节点</returns>
-        private TreeNodeCollection GetPathNodeByIndex(string fathIndex, int level, TreeNodeCollection lastNode)
+        private static TreeNodeCollection GetPathNodeByIndex(string fathIndex, int level, TreeNodeCollection lastNode)
         {
 
             // Stops at level 0 or once the path is used up. The path is read left to right, one
@@ -437,7 +443,7 @@ namespace VisualIE
                 return lastNode;
             }
             int _fa = StringOper.ObjectToInt(StringOper.GetLeftStr(fathIndex, "-"));//从索引字符中读到第一个节点
-            lastNode = lastNode[_fa].Nodes;//得到第一个节点的所有子节点
+            lastNode = lastNode[_fa.ToString()].Nodes;//得到第一个节点的所有子节点（按保存的索引）
             fathIndex = StringOper.GetRightStr(fathIndex, "-");//把第一个节点标示除去
             return GetPathNodeByIndex(fathIndex, level--, lastNode);
         }
