@@ -61,6 +61,7 @@ namespace VisualIE
 			GlobalVariable.newFolderName = "";
 			FrmNewFolder newFolderFrm= new FrmNewFolder();
 			newFolderFrm.ShowDialog();
+			newFolderFrm.Dispose();
 			if (GlobalVariable.newFolderName.Length <= 0) {
 				return;
 			}

@@ -82,6 +82,7 @@ namespace VisualIE
 			GlobalVariable.btnOkCancel = 0;
 			// Modal, so this dialog waits until the move dialog closes.
 			objFrmFavMove.ShowDialog();
+			objFrmFavMove.Dispose();
 			if (GlobalVariable.btnOkCancel == 1)
 			{
 				GlobalVariable.objfrmTree.treeCopyOrMoveNode(moveNode, new GlobalVariable().CallFindNode(moveNode.TreeView, GlobalVariable.moveToNode));

@@ -92,6 +92,13 @@ namespace VisualIE
             }
         }
 
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // Keeps selectedNode on the highlighted node when a new folder, the keyboard or a
+            // delete moves the highlight without a mouse press, so the buttons act on that node.
+            selectedNode = e.Node;
+        }
+
         private void treeView1_Click(object sender, EventArgs e)
         {
             // Label editing is switched on only for rename or a new folder. Turning it off on
@@ -203,10 +210,12 @@ namespace VisualIE
             // Dropping onto the current parent is rejected.
             if (moveNode.Parent == targetNode) { return setNullNode(0); }                        //目标节点不可与当前父节点相同
             // These reject a target whose parent, grandparent or great-grandparent is the moved
-            // node, so a node is not put under itself that many levels down.
+            // node, and the loop below a target that is the moved node itself or lies deeper in
+            // its subtree, so a node is never put under itself.
             if (moveNode == targetNode.Parent) { return setNullNode(0); }        //移动的节点不能把父节点移过去
             if (targetNode.Parent != null && moveNode == targetNode.Parent.Parent) { return setNullNode(0); }//移动的节点不能是目的节点的爷爷节点
             if (targetNode.Parent != null && targetNode.Parent.Parent != null && moveNode == targetNode.Parent.Parent.Parent) { return setNullNode(0); } //移动的节点不能是目的节点的曾祖父节点
+            for (TreeNode p = targetNode; p != null; p = p.Parent) { if (p == moveNode) { return setNullNode(0); } } //目的节点不能是移动的节点自身或其下级
 
             // A link target is replaced by its parent folder. A top-level link sends the paste to
             // the root (canPaste 2).
@@ -378,8 +387,10 @@ namespace VisualIE
                     {
                         myNode.ImageIndex = imgIndex;
                         myNode.SelectedImageIndex = imgIndex;
-                        myNode.Tag = tmp[5];
-                        myNode.ToolTipText = tmp[6];
+                        // The id is the last field and holds no comma, so a comma in the tag
+                        // splits it into several fields that are joined again here.
+                        myNode.Tag = string.Join(",", tmp.GetRange(5, tmp.Count - 6));
+                        myNode.ToolTipText = tmp[tmp.Count - 1];
                     }
                 }
             }
@@ -463,8 +474,9 @@ namespace VisualIE
                 favNode31String = favNode31String + "root\\" + tmpNode.FullPath + "-" + tmpNode.Tag + "\r\n";
                 // One record per node, seven comma-separated fields in the order getFavNode reads
                 // them: level, parent index path, index, image index, text, tag, tooltip. A node
-                // at Nodes[2].Nodes[0].Nodes[1] writes "2,2-0-,1,…".
-                favNode30String = favNode30String + tmpNode.Level + "," + GetFathetNodeIndex(tmpNode) + "," + tmpNode.Index + "," + tmpNode.ImageIndex + "," + tmpNode.Text + "," + tmpNode.Tag + "," + tmpNode.ToolTipText + "\r\n";
+                // at Nodes[2].Nodes[0].Nodes[1] writes "2,2-0-,1,…". A comma in the text is
+                // written as a full-width comma, so only the tag can hold one.
+                favNode30String = favNode30String + tmpNode.Level + "," + GetFathetNodeIndex(tmpNode) + "," + tmpNode.Index + "," + tmpNode.ImageIndex + "," + tmpNode.Text.Replace(",", "，") + "," + tmpNode.Tag + "," + tmpNode.ToolTipText + "\r\n";
                 if (tmpNode.Nodes.Count > 0)
                 {
                     GetTreeNodes(tmpNode.Nodes);

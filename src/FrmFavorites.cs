@@ -76,6 +76,7 @@ namespace VisualIE
 
             FrmNewFolder frm = new FrmNewFolder();
             frm.ShowDialog();
+            frm.Dispose();
             // The folder dialog leaves an empty name when nothing is entered, so no node is added.
             if (GlobalVariable.newFolderName.Length > 0)
             {
@@ -133,14 +134,19 @@ namespace VisualIE
                 // not taken as OK.
                 GlobalVariable.btnOkCancel = 0;
                 frmMove.ShowDialog();
+                frmMove.Dispose();
                 if (GlobalVariable.btnOkCancel == 1)
                 {
-                    // The node is detached before re-adding because a TreeNode can only have one
-                    // parent. If the target is not found, the node is dropped from the tree.
-                    treeView1.SelectedNode.Remove();
-
+                    // The target is found before the node is detached (a TreeNode can only have
+                    // one parent). A target that is not found, or is the node itself or lies in
+                    // its subtree, leaves the node where it is.
                     TreeNode tNode = new GlobalVariable().CallFindNode(treeView1, GlobalVariable.moveToNode);
-                    if (tNode != null) tNode.Nodes.Add(mNode);
+                    for (TreeNode p = tNode; p != null; p = p.Parent) { if (p == mNode) { tNode = null; } }
+                    if (tNode != null)
+                    {
+                        treeView1.SelectedNode.Remove();
+                        tNode.Nodes.Add(mNode);
+                    }
                 }
                 treeView1.ExpandAll();
             }
@@ -204,9 +210,9 @@ namespace VisualIE
             {
                 textBox1.Text += "root\\" + node.FullPath + "-" + node.Tag + Environment.NewLine;
                 // One comma-separated line per node: level, parent index chain, own index, image
-                // index, text, tag. Commas in link names are turned into full-width commas on add
-                // so they don't split this line; a folder name or a rename can still bring one in.
-                textBox2.Text += node.Level + "," + GetFathetNodeIndex(node) + "," + node.Index + "," + node.ImageIndex + "," + node.Text + "," + node.Tag + Environment.NewLine;
+                // index, text, tag. Commas in names (a link, a folder or a rename) are written as
+                // full-width commas so they don't split this line.
+                textBox2.Text += node.Level + "," + GetFathetNodeIndex(node) + "," + node.Index + "," + node.ImageIndex + "," + node.Text.Replace(",", "，") + "," + node.Tag + Environment.NewLine;
                 if (node.Nodes.Count > 0)
                 {
                     GetTreeNodes(node.Nodes);

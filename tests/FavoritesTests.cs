@@ -131,6 +131,14 @@ namespace VisualIE.Tests
             Assert.AreEqual("root\\链接-\r\nroot\\链接\\示例网站-http://example.com/\r\nroot\\顶层链接-http://top.example/-True\r\n" +
                 "root\\收藏夹栏-\r\nroot\\收藏夹栏\\子链接-http://sub.example/\r\nroot\\收藏夹栏\\子文件夹-\r\n" +
                 "root\\收藏夹栏\\子文件夹\\深链接-http://deep.example/\r\n", Read("605031.rar"));
+
+            Start();
+            tree.Nodes[1].Text = "顶层,链接";
+            tree.Nodes[1].Tag = "http://top.example/?a=1,2";
+            edit.Close();
+            Start();
+            TreeNode link = tree.Nodes[1];
+            Assert.AreEqual(new object[] { "顶层，链接", "http://top.example/?a=1,2", "id3" }, new object[] { link.Text, link.Tag, link.ToolTipText });
         }
 
         [Test]
@@ -217,6 +225,11 @@ namespace VisualIE.Tests
         public void Delete_RemovesNodeAndSubtree()
         {
             Start();
+            Press(tree.Nodes[0], MouseButtons.Left);
+            Find<Button>(edit, "btnNewManager").PerformClick();
+            tree.Nodes[0].Nodes[0].EndEdit(false);
+            Find<Button>(edit, "btnDel").PerformClick();
+            Assert.AreEqual(SampleTree, Dump(tree.Nodes));
             Press(tree.Nodes[2].Nodes[1], MouseButtons.Left);
             Find<Button>(edit, "btnDel").PerformClick();
             Press(tree.Nodes[0], MouseButtons.Right);
@@ -285,6 +298,12 @@ namespace VisualIE.Tests
             Assert.AreEqual("链接 顶层链接 收藏夹栏(子链接 子文件夹(深链接)) 示例网站", Dump(tree.Nodes));
             Drop(tree.Nodes[1], tree.Nodes[2].Nodes[1]);
             Assert.AreEqual("链接 收藏夹栏(子链接 子文件夹(深链接 顶层链接)) 示例网站", Dump(tree.Nodes));
+            TreeNode deep = tree.Nodes[1].Nodes[1].Nodes.Add("三").Nodes.Add("四").Nodes.Add("五");
+            deep.ImageIndex = 0;
+            tree.ExpandAll();
+            Drop(tree.Nodes[1], tree.Nodes[1]);
+            Drop(tree.Nodes[1], deep);
+            Assert.AreEqual("链接 收藏夹栏(子链接 子文件夹(深链接 顶层链接 三(四(五)))) 示例网站", Dump(tree.Nodes));
         }
 
         void Drop(TreeNode node, TreeNode target)
@@ -326,14 +345,15 @@ namespace VisualIE.Tests
             Assert.IsTrue(favTree.Visible);
             Assert.AreEqual(SampleTree, Dump(favTree.Nodes));
             favTree.SelectedNode = favTree.Nodes[0];
-            Answer("FrmNewFolder", f => { Find<TextBox>(f, "txtName").Text = "新文件夹"; Find<Button>(f, "btnOK").PerformClick(); });
+            Answer("FrmNewFolder", f => { Find<TextBox>(f, "txtName").Text = "新,文件夹"; Find<Button>(f, "btnOK").PerformClick(); });
             Find<Button>(fav, "btnNewFolder").PerformClick();
             Answer("FrmNewFolder", f => f.Close());
             Find<Button>(fav, "btnNewFolder").PerformClick();
             favTree.SelectedNode = favTree.Nodes[2];
             Find<CheckBox>(fav, "checkBox1").Checked = true;
             Find<Button>(fav, "btnNewOK").PerformClick();
-            Assert.AreEqual("链接(新文件夹 示例网站) 顶层链接 收藏夹栏(子链接 子文件夹(深链接) 名，称)", Dump(favTree.Nodes));
+            Assert.AreEqual("链接(新,文件夹 示例网站) 顶层链接 收藏夹栏(子链接 子文件夹(深链接) 名，称)", Dump(favTree.Nodes));
+            StringAssert.Contains("1,0-,0,0,新，文件夹," + Environment.NewLine, Read("605030.rar"));
             StringAssert.Contains("1,2-,2,1,名，称,http://new.example/-True" + Environment.NewLine, Read("605030.rar"));
 
             fav = new FrmFavorites(0, "顶层", "http://top2.example/");
@@ -379,6 +399,15 @@ namespace VisualIE.Tests
             {
                 TreeView folders = Find<TreeView>(f, "treeView1");
                 folders.SelectedNode = folders.Nodes[1].Nodes[0].Nodes[0];
+                Find<Button>(f, "btnOK").PerformClick();
+            });
+            Find<Button>(fav, "btnMove").PerformClick();
+            Assert.AreEqual("收藏夹栏(子链接 子文件夹(新建文件夹(链接(示例网站)) 深链接))", Dump(favTree.Nodes));
+            favTree.SelectedNode = favTree.Nodes[0];
+            Answer("FrmFavMove", f =>
+            {
+                TreeView folders = Find<TreeView>(f, "treeView1");
+                folders.SelectedNode = folders.Nodes[0];
                 Find<Button>(f, "btnOK").PerformClick();
             });
             Find<Button>(fav, "btnMove").PerformClick();
