@@ -476,7 +476,7 @@ namespace VisualIE
                 // them: level, parent index path, index, image index, text, tag, tooltip. A node
                 // at Nodes[2].Nodes[0].Nodes[1] writes "2,2-0-,1,…". A comma in the text is
                 // written as a full-width comma, so only the tag can hold one.
-                favNode30String = favNode30String + tmpNode.Level + "," + GetFathetNodeIndex(tmpNode) + "," + tmpNode.Index + "," + tmpNode.ImageIndex + "," + tmpNode.Text.Replace(",", "，") + "," + tmpNode.Tag + "," + tmpNode.ToolTipText + "\r\n";
+                favNode30String = favNode30String + tmpNode.Level + "," + GetFatherNodeIndex(tmpNode) + "," + tmpNode.Index + "," + tmpNode.ImageIndex + "," + tmpNode.Text.Replace(",", "，") + "," + tmpNode.Tag + "," + tmpNode.ToolTipText + "\r\n";
                 if (tmpNode.Nodes.Count > 0)
                 {
                     GetTreeNodes(tmpNode.Nodes);
@@ -489,7 +489,7 @@ namespace VisualIE
         /// <param name="iNode">子节点</param>
         /// <param name="fIndex">所有的fa节点索引,递归参数</param>
         /// <returns>返回格式化好的索引</returns>
-        private string GetFathetNodeIndex(TreeNode iNode, string fIndex = "")
+        private string GetFatherNodeIndex(TreeNode iNode, string fIndex = "")
         {
             if (iNode.Parent == null)
             {
@@ -498,7 +498,7 @@ namespace VisualIE
             // Builds the path root-first with a trailing '-': for the node above, "0-" then
             // "2-0-". A top-level node gets "".
             fIndex = iNode.Parent.Index + "-" + fIndex;
-            return GetFathetNodeIndex(iNode.Parent, fIndex);
+            return GetFatherNodeIndex(iNode.Parent, fIndex);
         }
     }
 }

@@ -212,7 +212,7 @@ namespace VisualIE
                 // One comma-separated line per node: level, parent index chain, own index, image
                 // index, text, tag. Commas in names (a link, a folder or a rename) are written as
                 // full-width commas so they don't split this line.
-                textBox2.Text += node.Level + "," + GetFathetNodeIndex(node) + "," + node.Index + "," + node.ImageIndex + "," + node.Text.Replace(",", "，") + "," + node.Tag + Environment.NewLine;
+                textBox2.Text += node.Level + "," + GetFatherNodeIndex(node) + "," + node.Index + "," + node.ImageIndex + "," + node.Text.Replace(",", "，") + "," + node.Tag + Environment.NewLine;
                 if (node.Nodes.Count > 0)
                 {
                     GetTreeNodes(node.Nodes);
@@ -221,7 +221,7 @@ namespace VisualIE
         }
 
         //根据某一个Node取得其所有父节点的Index用"-"号连接
-        private string GetFathetNodeIndex(TreeNode iNode, string fIndex = "")
+        private string GetFatherNodeIndex(TreeNode iNode, string fIndex = "")
         {
             if (iNode.Parent == null)
             {
@@ -232,7 +232,7 @@ namespace VisualIE
                 // Indices are prepended while climbing, giving root-first order ending in "-".
                 // Example: a node under child 2 of root 0 gives "0-2-"; a root node gives "".
                 fIndex = iNode.Parent.Index + "-" + fIndex;
-                return GetFathetNodeIndex(iNode.Parent, fIndex);
+                return GetFatherNodeIndex(iNode.Parent, fIndex);
             }
         }
 
