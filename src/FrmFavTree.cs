@@ -288,7 +288,7 @@ namespace VisualIE
         /// </summary>
         public static void AddTreeNode(TreeView treeView1, TreeNode fatherNode, int imgIndex, string nodeName, string nodeTag, bool isEdit)
         {
-            TreeNode mynode = new TreeNode();
+            TreeNode mynode;
             // With no parent the node goes to the root. When a link is selected, the new node
             // becomes its sibling, since links hold no children.
             if (fatherNode == null)//没有fa
@@ -368,8 +368,7 @@ namespace VisualIE
                 // With showSmall false the links are skipped and only folders are loaded.
                 if (imgIndex != 1 || showSmall)
                 {
-                    TreeNode myNode = new TreeNode();
-                    myNode.Text = "";
+                    TreeNode myNode;
                     // Field 0 is the level, so a level-0 record goes straight to the root.
                     if (tmp[0] == "0" || tmp[0] == "" || tmp[0] == "-")//父级节点=0 或空
                     {
@@ -383,7 +382,7 @@ namespace VisualIE
                         myNode = GetPathNodeByIndex(tmp[1], StringOper.ObjectToInt(tmp[0]), treeView1.Nodes).Add(tmp[2], tmp[4]);
 
                     }
-                    if (myNode != null & myNode.Text != "")
+                    if (myNode != null && myNode.Text != "")
                     {
                         myNode.ImageIndex = imgIndex;
                         myNode.SelectedImageIndex = imgIndex;
@@ -426,7 +425,7 @@ namespace VisualIE
         /// <returns> 返回新建的当前的有效节点</returns>
         private static TreeNode addNewNode(TreeNodeCollection nodes, int imgIndex, string nodeName)
         {
-            TreeNode myNode = new TreeNode();
+            TreeNode myNode;
             if (imgIndex == 0)
             {
                 // Folders are inserted at index 0 and links appended, so within one collection
